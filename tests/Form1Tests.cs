@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace mf2sf.Tests
+{
+    // The jobs of the main window, through the program as it joins itself: its start
+    // (My.MyProject), the default instance of Form1, and Form1's own controls.
+    public class Form1Tests : IDisposable
+    {
+        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        private readonly Form1 form = My.MyProject.Forms.Form1;
+
+        public void Dispose()
+        {
+            form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        private string Input(string name)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllText(path, name + "\r\n");
+            return path;
+        }
+
+        // Starts the program as its entry point does and runs answer once the main window shows.
+        private static void Start(Action<Form1> answer)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (My.MyProject.Forms.Form1.Visible)
+                {
+                    timer.Dispose();
+                    answer(My.MyProject.Forms.Form1);
+                }
+            };
+            timer.Start();
+            My.MyApplication.Main(new string[0]);
+        }
+
+        [Fact]
+        public void Start_ShowsTitleWithConvertDisabled()
+        {
+            string caption = null;
+            bool convert = true;
+            Start(main =>
+            {
+                caption = main.Text;
+                convert = main.Button_Convert.Enabled;
+                main.Close();
+            });
+            Assert.Equal("mf2sf", caption);
+            Assert.False(convert);
+        }
+
+        [Fact]
+        public void Close_EndsTheProgram()
+        {
+            Start(main => main.Button_Close.PerformClick());
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void SelectOneCase_ListsFilesAndEnablesConvert()
+        {
+            form.Show();
+            string ffa = Input("case1.ffa"), mma = Input("case1.mma");
+            Modal.Choose(form, new[] { ffa, mma });
+            Assert.Equal(new[] { ffa, mma, "" }, form.RichTextBox_mF.Lines);
+            Assert.True(form.Button_Convert.Enabled);
+        }
+
+        [Fact]
+        public void SelectMixedBaseNames_WarnsAndLeavesConvertDisabled()
+        {
+            form.Show();
+            string warning = null;
+            Modal.Choose(form, new[] { Input("case1.ffa"), Input("case2.mma") }, box =>
+            {
+                // Mono's message box keeps its text in this field.
+                warning = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                ((Button)box.AcceptButton).PerformClick();
+            });
+            Assert.Equal("異なる入力データファイルが選択されています。", warning);
+            Assert.Equal("", form.RichTextBox_mF.Text);
+            Assert.False(form.Button_Convert.Enabled);
+        }
+    }
+}

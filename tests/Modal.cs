@@ -1,0 +1,49 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace mf2sf.Tests
+{
+    // Answers the modal windows that the program opens (the file dialog, the message box,
+    // DialogMessage) from within their own message loop, as a user would.
+    internal static class Modal
+    {
+        // Calls answer with the next modal window that opens on this thread.
+        public static void Answer(Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    answer(form);
+                }
+            };
+            timer.Start();
+        }
+
+        // Picks files in the file dialog that 参照 opens, by typing their names and pressing Open;
+        // then answers the next modal window, if any, with next.
+        public static void Choose(Form1 form, string[] files, Action<Form> next = null)
+        {
+            Answer(dialog =>
+            {
+                var name = Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = string.Join(" ", files.Select(f => "\"" + f + "\""));
+                ((Button)dialog.AcceptButton).PerformClick();
+                if (next != null)
+                {
+                    Answer(next);
+                }
+            });
+            form.Button_Ref_mF.PerformClick();
+        }
+
+        private static Control[] Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
+        }
+    }
+}
