@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -89,6 +90,49 @@ namespace mf2sf.Tests
             Assert.Equal("異なる入力データファイルが選択されています。", warning);
             Assert.Equal("", form.RichTextBox_mF.Text);
             Assert.False(form.Button_Convert.Enabled);
+        }
+
+        // Chooses a case's files with 参照, presses 変換 and returns what the result dialog shows:
+        // its caption, its message and its log.
+        private string[] Convert(params string[] files)
+        {
+            form.Show();
+            Modal.Choose(form, files);
+            string[] shown = null;
+            Modal.Answer(dialog =>
+            {
+                var result = (DialogMessage)dialog;
+                shown = new[] { result.Text, result.TextBox_msg.Text }.Concat(result.TextBox_lst.Lines).ToArray();
+                result.OK_Button.PerformClick();
+            });
+            form.Button_Convert.PerformClick();
+            return shown;
+        }
+
+        // Both conversions run in one process, so the second of them gets the dialog's default
+        // instance back and shows that it shows its own conversion.
+        [Fact]
+        public void Convert_WritesOutputsAndShowsResultWithLog()
+        {
+            string fbase = Path.Combine(dir, "case1");
+            string[] shown = Convert(Input("case1.ffa"), Input("case1.mma"));
+            Assert.True(File.Exists(fbase + ".v5sfin"));
+            Assert.True(File.Exists(fbase + ".v6sfin"));
+            Assert.False(File.Exists(Path.Combine(dir, "mfconv.bat")));
+            Assert.False(File.Exists(Path.Combine(dir, "inp")));
+            Assert.Equal("mf2sf", shown[0]);
+            Assert.Equal("出力しました。\r\n\r\nV5用データ：\r\n" + fbase + ".v5sfin\r\nV6用データ：\r\n" + fbase + ".v6sfin", shown[1]);
+            Assert.Equal(File.ReadAllLines(fbase + ".lst"), shown.Skip(2));
+            Assert.Contains("Normal End", shown);
+        }
+
+        [Fact]
+        public void ConvertWithoutMma_ShowsFailureWithLog()
+        {
+            string[] shown = Convert(Input("case1.ffa"));
+            Assert.Equal("出力できませんでした。", shown[1]);
+            Assert.Equal(File.ReadAllLines(Path.Combine(dir, "case1.lst")), shown.Skip(2));
+            Assert.Contains("case1.MMA", shown[2]);
         }
     }
 }
