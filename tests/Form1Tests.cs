@@ -17,6 +17,7 @@ namespace mf2sf.Tests
 
         public void Dispose()
         {
+            Modal.Forget();
             form.Dispose();
             Directory.Delete(dir, true);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -8,16 +9,20 @@ namespace mf2sf.Tests
     // DialogMessage) from within their own message loop, as a user would.
     internal static class Modal
     {
+        private static readonly List<Timer> pending = new List<Timer>();
+
         // Calls answer with the next modal window that opens on this thread.
         public static void Answer(Action<Form> answer)
         {
             var timer = new Timer { Interval = 50 };
+            pending.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (form != null)
                 {
                     timer.Dispose();
+                    pending.Remove(timer);
                     answer(form);
                 }
             };
@@ -39,6 +44,13 @@ namespace mf2sf.Tests
                 }
             });
             form.Button_Ref_mF.PerformClick();
+        }
+
+        // Drops the answers that no window took, so that a failed test leaves none behind.
+        public static void Forget()
+        {
+            pending.ForEach(t => t.Dispose());
+            pending.Clear();
         }
 
         private static Control[] Controls(Control parent)
