@@ -111,7 +111,7 @@ namespace mf2sf.Tests
         }
 
         // Both conversions run in one process, so the second of them gets the dialog's default
-        // instance back and shows that it shows its own conversion.
+        // instance back and checks that it shows its own conversion.
         [Fact]
         public void Convert_WritesOutputsAndShowsResultWithLog()
         {
