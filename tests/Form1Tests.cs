@@ -32,16 +32,7 @@ namespace mf2sf.Tests
         // Starts the program as its entry point does and runs answer once the main window shows.
         private static void Start(Action<Form1> answer)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (My.MyProject.Forms.Form1.Visible)
-                {
-                    timer.Dispose();
-                    answer(My.MyProject.Forms.Form1);
-                }
-            };
-            timer.Start();
+            Modal.When(() => My.MyProject.Forms.Form1.Visible ? My.MyProject.Forms.Form1 : null, main => answer((Form1)main));
             My.MyApplication.Main(new string[0]);
         }
 

@@ -14,11 +14,18 @@ namespace mf2sf.Tests
         // Calls answer with the next modal window that opens on this thread.
         public static void Answer(Action<Form> answer)
         {
+            When(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible), answer);
+        }
+
+        // Calls answer with the window that find returns, once it returns one, from within the
+        // message loop of this thread.
+        public static void When(Func<Form> find, Action<Form> answer)
+        {
             var timer = new Timer { Interval = 50 };
             pending.Add(timer);
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                var form = find();
                 if (form != null)
                 {
                     timer.Dispose();
