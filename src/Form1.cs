@@ -167,12 +167,12 @@ namespace mf2sf
             int num = this.Convert_mFtoV6(exe, this.fname);
             // The converter's log is expected beside the inputs, with the shared base name and a
             // .lst extension. Success is judged from this log.
-            var lst_file = Path.ChangeExtension(this.fname, ".lst");
+            var lst_file = this.fname + ".lst";
             int num2 = this.CheckLst(lst_file);
             string msg;
             if (num2 == 0)
             {
-                msg = "出力しました。\r\n\r\nV5用データ：\r\n" + Path.ChangeExtension(this.fname, ".v5sfin") + "\r\nV6用データ：\r\n" + Path.ChangeExtension(this.fname, ".v6sfin");
+                msg = "出力しました。\r\n\r\nV5用データ：\r\n" + this.fname + ".v5sfin" + "\r\nV6用データ：\r\n" + this.fname + ".v6sfin";
             }
             else
             {
@@ -227,7 +227,7 @@ namespace mf2sf
         "set \"d1=" + Path.GetDirectoryName(mf_path) + "\"",
         "cd /d \"%d1%\"",
         "",
-        "set \"f1=" + Path.GetFileNameWithoutExtension(mf_path) + "\"",
+        "set \"f1=" + Path.GetFileName(mf_path) + "\"",
         "",
         "for %%f in ( \"%f1%\" ) do (",
         "",

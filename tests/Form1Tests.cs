@@ -101,13 +101,15 @@ namespace mf2sf.Tests
             return shown;
         }
 
-        // Both conversions run in one process, so the second of them gets the dialog's default
-        // instance back and checks that it shows its own conversion.
-        [Fact]
-        public void Convert_WritesOutputsAndShowsResultWithLog()
+        // The conversions run in one process, so the later ones get the dialog's default
+        // instance back and check that it shows their own conversion. A base name may hold a dot.
+        [Theory]
+        [InlineData("case1")]
+        [InlineData("case.1")]
+        public void Convert_WritesOutputsAndShowsResultWithLog(string name)
         {
-            string fbase = Path.Combine(dir, "case1");
-            string[] shown = Convert(Input("case1.ffa"), Input("case1.mma"));
+            string fbase = Path.Combine(dir, name);
+            string[] shown = Convert(Input(name + ".ffa"), Input(name + ".mma"));
             Assert.True(File.Exists(fbase + ".v5sfin"));
             Assert.True(File.Exists(fbase + ".v6sfin"));
             Assert.False(File.Exists(Path.Combine(dir, "mfconv.bat")));
