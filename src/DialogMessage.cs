@@ -22,8 +22,8 @@ namespace mf2sf
         {
             this.Text = this.dlg_title;
             this.TextBox_msg.Text = this.msg;
-            // The converter's log, shown line by line.
-            this.TextBox_lst.Lines = File.ReadAllLines(this.lst_file);
+            // The converter's log, shown line by line; empty when the converter wrote none.
+            this.TextBox_lst.Lines = File.Exists(this.lst_file) ? File.ReadAllLines(this.lst_file) : new string[0];
         }
     }
 }

@@ -192,6 +192,12 @@ namespace mf2sf
             var batfile = Path.Combine(directoryName, "mfconv.bat");
             string path = Path.Combine(directoryName, "inp");
             this.Out_Batfile(batfile, Path.GetDirectoryName(exe), mf_filepath);
+            // Out_Batfile has already shown why the script could not be written.
+            if (!File.Exists(batfile))
+            {
+                return 1;
+            }
+
             Process process = new Process();
             process.StartInfo.FileName = batfile;
             process.Start();
@@ -260,6 +266,12 @@ namespace mf2sf
 
         private int CheckLst(string lst_file)
         {
+            // A converter that failed or is absent may write no log at all, which counts as failure.
+            if (!File.Exists(lst_file))
+            {
+                return 1;
+            }
+
             string[] array = File.ReadAllLines(lst_file);
             checked
             {

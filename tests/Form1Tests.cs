@@ -128,5 +128,21 @@ namespace mf2sf.Tests
             Assert.Equal(File.ReadAllLines(Path.Combine(dir, "case1.lst")), shown.Skip(2));
             Assert.Contains("case1.MMA", shown[2]);
         }
+
+        [Fact]
+        public void ConvertWithoutConverter_ShowsFailureWithEmptyLog()
+        {
+            string exe = Path.Combine(My.MyProject.Application.Info.DirectoryPath, "conv-microflush.exe");
+            File.Move(exe, exe + ".away");
+            try
+            {
+                string[] shown = Convert(Input("case1.ffa"), Input("case1.mma"));
+                Assert.Equal(new[] { "mf2sf", "出力できませんでした。" }, shown);
+            }
+            finally
+            {
+                File.Move(exe + ".away", exe);
+            }
+        }
     }
 }
