@@ -252,8 +252,8 @@ namespace mf2sf
                 {
                     // The script is written in Shift_JIS instead of the UTF-8 that WriteAllLines
                     // uses by default.
-                    var utf8N = System.Text.Encoding.GetEncoding("shift_jis");
-                    File.WriteAllLines(batfile, contents, utf8N);
+                    var shiftJis = System.Text.Encoding.GetEncoding("shift_jis");
+                    File.WriteAllLines(batfile, contents, shiftJis);
                 }
                 catch (Exception ex)
                 {
