@@ -33,26 +33,26 @@ namespace mf2sf
                     // again.
                     if (__ENCList.Count == __ENCList.Capacity)
                     {
-                        int num = 0;
-                        int num2 = __ENCList.Count - 1;
-                        int num3 = 0;
-                        while (num3 <= num2)
+                        int live = 0;
+                        int last = __ENCList.Count - 1;
+                        int index = 0;
+                        while (index <= last)
                         {
-                            WeakReference weakReference = __ENCList[num3];
+                            WeakReference weakReference = __ENCList[index];
                             if (weakReference.IsAlive)
                             {
-                                if (num3 != num)
+                                if (index != live)
                                 {
-                                    __ENCList[num] = __ENCList[num3];
+                                    __ENCList[live] = __ENCList[index];
                                 }
 
-                                num++;
+                                live++;
                             }
 
-                            num3++;
+                            index++;
                         }
 
-                        __ENCList.RemoveRange(num, __ENCList.Count - num);
+                        __ENCList.RemoveRange(live, __ENCList.Count - live);
                         __ENCList.Capacity = __ENCList.Count;
                     }
 
@@ -129,10 +129,10 @@ namespace mf2sf
             {
                 for (int i = 0; i < array.Length; i++)
                 {
-                    string text = array[i];
+                    string fn = array[i];
                     // Base names must match ignoring case, so case1.ffa and CASE1.FLO count as one
                     // case. Extensions are not checked.
-                    if (!string.Equals(fileNameWithoutExtension, Path.GetFileNameWithoutExtension(text), StringComparison.CurrentCultureIgnoreCase))
+                    if (!string.Equals(fileNameWithoutExtension, Path.GetFileNameWithoutExtension(fn), StringComparison.CurrentCultureIgnoreCase))
                     {
                         MessageBox.Show("異なる入力データファイルが選択されています。", My.MyProject.Application.Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return string.Empty;
@@ -190,7 +190,7 @@ namespace mf2sf
         {
             string directoryName = Path.GetDirectoryName(mf_filepath);
             var batfile = Path.Combine(directoryName, "mfconv.bat");
-            string path = Path.Combine(directoryName, "inp");
+            string inpfile = Path.Combine(directoryName, "inp");
             this.Out_Batfile(batfile, Path.GetDirectoryName(exe), mf_filepath);
             // Out_Batfile has already shown why the script could not be written.
             if (!File.Exists(batfile))
@@ -211,7 +211,7 @@ namespace mf2sf
             process.Close();
             // inp is the file the script creates in the case directory. It and the script are
             // removed once the run has finished.
-            File.Delete(path);
+            File.Delete(inpfile);
             File.Delete(batfile);
             return exitCode;
         }
@@ -272,15 +272,15 @@ namespace mf2sf
                 return 1;
             }
 
-            string[] array = File.ReadAllLines(lst_file);
+            string[] lines = File.ReadAllLines(lst_file);
             checked
             {
                 // The log is scanned from its last line upward, because the end marker is expected
                 // near the end. Any line containing "Normal End" (case-sensitive, anywhere in the
                 // line) returns 0. An empty log or one without the marker returns 1.
-                for (int i = array.Length - 1; i >= 0; i += -1)
+                for (int i = lines.Length - 1; i >= 0; i += -1)
                 {
-                    if (array[i].IndexOf("Normal End") >= 0)
+                    if (lines[i].IndexOf("Normal End") >= 0)
                     {
                         return 0;
                     }
