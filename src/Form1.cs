@@ -124,12 +124,11 @@ namespace mf2sf
 
             string directoryName = Path.GetDirectoryName(fns[0]);
             string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fns[0]);
-            string[] array = fns;
             checked
             {
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < fns.Length; i++)
                 {
-                    string fn = array[i];
+                    string fn = fns[i];
                     // Base names must match ignoring case, so case1.ffa and CASE1.FLO count as one
                     // case. Extensions are not checked.
                     if (!string.Equals(fileNameWithoutExtension, Path.GetFileNameWithoutExtension(fn), StringComparison.CurrentCultureIgnoreCase))
@@ -164,13 +163,12 @@ namespace mf2sf
         private void Button_Convert_Click(object sender, EventArgs e)
         {
             string exe = Path.Combine(My.MyProject.Application.Info.DirectoryPath, "conv-microflush.exe");
-            int num = this.Convert_mFtoV6(exe, this.fname);
+            this.Convert_mFtoV6(exe, this.fname);
             // The converter's log is expected beside the inputs, with the shared base name and a
             // .lst extension. Success is judged from this log.
             var lst_file = this.fname + ".lst";
-            int num2 = this.CheckLst(lst_file);
             string msg;
-            if (num2 == 0)
+            if (this.CheckLst(lst_file) == 0)
             {
                 msg = "出力しました。\r\n\r\nV5用データ：\r\n" + this.fname + ".v5sfin" + "\r\nV6用データ：\r\n" + this.fname + ".v6sfin";
             }
