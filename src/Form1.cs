@@ -162,7 +162,7 @@ namespace mf2sf
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void Button_Convert_Click(object sender, EventArgs e)
         {
-            string exe = Path.Combine(My.MyProject.Application.Info.DirectoryPath, "conv-microflush.exe");
+            string exe = Path.Combine(My.MyProject.Application.Info.DirectoryPath, conv_exe);
             this.Convert_mFtoV6(exe, this.fname);
             // The converter's log is expected beside the inputs, with the shared base name and a
             // .lst extension. Success is judged from this log.
@@ -187,8 +187,8 @@ namespace mf2sf
         private int Convert_mFtoV6(string exe, string mf_filepath)
         {
             string directoryName = Path.GetDirectoryName(mf_filepath);
-            var batfile = Path.Combine(directoryName, "mfconv.bat");
-            string inpfile = Path.Combine(directoryName, "inp");
+            var batfile = Path.Combine(directoryName, bat);
+            string inpfile = Path.Combine(directoryName, inp);
             this.Out_Batfile(batfile, Path.GetDirectoryName(exe), mf_filepath);
             // Out_Batfile has already shown why the script could not be written.
             if (!File.Exists(batfile))
@@ -201,7 +201,7 @@ namespace mf2sf
             process.Start();
             // Int32.MaxValue milliseconds is about 24.8 days. The loop repeats the wait until the
             // process has exited, so ExitCode is readable below.
-            while (!process.WaitForExit(2147483647) && !process.HasExited)
+            while (!process.WaitForExit(int.MaxValue) && !process.HasExited)
             {
             }
 
@@ -225,7 +225,7 @@ namespace mf2sf
         "setlocal",
         "",
         "set \"dir=" + exe_dir + "\"",
-        "set \"exe=%dir%\\conv-microflush.exe\"",
+        "set \"exe=%dir%\\" + conv_exe + "\"",
         "",
         "set d0=%0\\..",
         "set \"d1=" + Path.GetDirectoryName(mf_path) + "\"",
@@ -235,9 +235,9 @@ namespace mf2sf
         "",
         "for %%f in ( \"%f1%\" ) do (",
         "",
-        "echo %%~f.MMA  > inp",
+        "echo %%~f.MMA  > " + inp,
         "",
-        "\"%exe%\" < inp",
+        "\"%exe%\" < " + inp,
         " )",
         "cd %d0%",
         "",
@@ -276,7 +276,7 @@ namespace mf2sf
                 // The log is scanned from its last line upward, because the end marker is expected
                 // near the end. Any line containing "Normal End" (case-sensitive, anywhere in the
                 // line) returns 0. An empty log or one without the marker returns 1.
-                for (int i = lines.Length - 1; i >= 0; i += -1)
+                for (int i = lines.Length - 1; i >= 0; i--)
                 {
                     if (lines[i].IndexOf("Normal End") >= 0)
                     {
